@@ -1,0 +1,155 @@
+using System;
+using System.Web;
+
+namespace DataLib
+{
+    /// <summary>
+    /// Order header read and written by OrderDataAdapter. UpdateOrder and ThanhToanOrder send ID,
+    /// LastUpdated, UpdatedBy, IsDelete, MaHD, TenKH, NgayGioTao, TrangThai, ThoiGianVao,
+    /// ThoiGianRa, SoLuong and GhiChu. The other properties are not sent by them.
+    /// </summary>
+    public class OrderInfo
+    {
+        #region ContructorInfo
+        public OrderInfo()
+        {
+        }
+        #endregion
+        #region PrivateMembers
+        private Int32 _id;
+        private string _ma;
+        private string _mahd;
+        private string _makh;
+        private string _tenkh;
+        private string _ngaytao;
+        private DateTime _lastUpdated;
+        private int _isDelete;
+        private String _updatedBy;
+        private string _ngaygio;
+        private int _trangthai;
+        private DateTime _ngayGioTao;
+        private int _soluongdv;
+        private string _sTrangthai;
+        private int _sluongPhong;
+        private int _songuoi;
+        private string _nhanvien;
+        private string _ghichu;
+        #endregion
+        #region PublicProperties
+        public Int32 ID
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+        public string MaYC
+        {
+            get { return _ma; }
+            set { _ma = value; }
+        }
+        public string MaHD
+        {
+            get { return _mahd; }
+            set { _mahd = value; }
+        }
+        public string MaKH
+        {
+            get { return _makh; }
+            set { _makh = value; }
+        }
+        public string TenKH
+        {
+            get { return _tenkh; }
+            set { _tenkh = value; }
+        }
+
+        public string UserTao
+        {
+            get { return _ngaytao; }
+            set { _ngaytao = value; }
+        }
+
+        public DateTime LastUpdated
+        {
+            get { return _lastUpdated; }
+            set { _lastUpdated = value; }
+        }
+
+        public string UpdatedBy
+        {
+            get { return _updatedBy; }
+            set { _updatedBy = value; }
+        }
+        public string MaCN
+        {
+            get { return _ngaygio; }
+            set { _ngaygio = value; }
+        }
+        public Int32 TrangThai
+        {
+            get { return _trangthai; }
+            set { _trangthai = value; }
+        }
+        /// <summary>
+        /// GetTrangThaiOrder fills this from TrangThai. It is left as it was for values outside 0
+        /// to 5.
+        /// </summary>
+        public string sTrangThai
+        {
+            get { return _sTrangthai; }
+            set { _sTrangthai = value; }
+        }
+        public string GhiChu
+        {
+            get { return _ghichu; }
+            set { _ghichu = value; }
+        }
+        public DateTime TimeActive { get; set; }
+        /// <summary>
+        /// DateTime.MinValue here means unset, and UpdateOrder and ThanhToanOrder send it as NULL.
+        /// </summary>
+        public DateTime NgayGioTao
+        {
+            get { return _ngayGioTao; }
+            set { _ngayGioTao = value; }
+
+        }
+        /// <summary>
+        /// Held as 1 or 0, and only 1 reads as true.
+        /// </summary>
+        public bool IsDelete
+        {
+            get
+            {
+                return (_isDelete == 1);
+            }
+            set
+            {
+                _isDelete = (value == true) ? 1 : 0;
+            }
+        }
+        public Int32 soluongdv
+        {
+            get { return _soluongdv; }
+            set { _soluongdv = value; }
+        }
+        public Int32 SoLuong
+        {
+            get { return _sluongPhong; }
+            set { _sluongPhong = value; }
+        }
+        public Int32 TongTien
+        {
+            get { return _songuoi; }
+            set { _songuoi = value; }
+        }
+        public DateTime OrderTime { get; set; }
+        public DateTime ThoiGianVao { get; set; }
+        public DateTime ThoiGianRa { get; set; }
+        public string listPhong
+        {
+            get { return this._nhanvien; }
+            set { this._nhanvien = value; }
+        }
+        #endregion
+    }
+}
