@@ -26,6 +26,8 @@ namespace DataLib
         private int _gcRecord;
         private int _giaCoBan;
         private int _thoiGian;
+        private int _giaNV;
+        private bool _isXuatAn;
         public int ID
         {
             get
@@ -179,6 +181,30 @@ namespace DataLib
             set
             {
                 _thoiGian = value;
+            }
+        }
+
+        public int GiaNV
+        {
+            get
+            {
+                return _giaNV;
+            }
+            set
+            {
+                _giaNV = value;
+            }
+        }
+
+        public bool IsXuatAn
+        {
+            get
+            {
+                return _isXuatAn;
+            }
+            set
+            {
+                _isXuatAn = value;
             }
         }
     }

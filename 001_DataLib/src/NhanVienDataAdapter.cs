@@ -251,6 +251,84 @@ namespace DataLib
 			}
 		}
 
+		private string pTTLamViec;
+		public string TTLamViec 
+		{
+			get 
+			{
+				return pTTLamViec;
+			}
+			set 
+			{
+				pTTLamViec = value;
+			}
+		}
+
+		private string pPhongLamviec;
+		public string PhongLamviec 
+		{
+			get 
+			{
+				return pPhongLamviec;
+			}
+			set 
+			{
+				pPhongLamviec = value;
+			}
+		}
+
+		private string pHoTenFull;
+		public string HoTenFull 
+		{
+			get 
+			{
+				return pHoTenFull;
+			}
+			set 
+			{
+				pHoTenFull = value;
+			}
+		}
+
+		private DateTime pGioVao;
+		public DateTime GioVao 
+		{
+			get 
+			{
+				return pGioVao;
+			}
+			set 
+			{
+				pGioVao = value;
+			}
+		}
+
+		private double psTimeUser;
+		public double sTimeUser 
+		{
+			get 
+			{
+				return psTimeUser;
+			}
+			set 
+			{
+				psTimeUser = value;
+			}
+		}
+
+		private double psTimeLeft;
+		public double sTimeLeft 
+		{
+			get 
+			{
+				return psTimeLeft;
+			}
+			set 
+			{
+				psTimeLeft = value;
+			}
+		}
+
 	}
 	
 	/// <summary>

@@ -75,6 +75,12 @@ namespace DataLib
             cmdSql.Parameters.Add(new SqlParameter("@ThoiGianRa", objOrder.ThoiGianRa == DateTime.MinValue ? System.DBNull.Value : (object)objOrder.ThoiGianRa));
             cmdSql.Parameters.Add(new SqlParameter("@SoLuong", objOrder.SoLuong));
             cmdSql.Parameters.Add(new SqlParameter("@GhiChu", !String.IsNullOrEmpty(objOrder.GhiChu) ? (object)objOrder.GhiChu : System.DBNull.Value)); 
+            cmdSql.Parameters.Add(new SqlParameter("@MaKH", !String.IsNullOrEmpty(objOrder.MaKH) ? (object)objOrder.MaKH : System.DBNull.Value));
+            cmdSql.Parameters.Add(new SqlParameter("@CreateBy", !String.IsNullOrEmpty(objOrder.CreateBy) ? (object)objOrder.CreateBy : System.DBNull.Value));
+            cmdSql.Parameters.Add(new SqlParameter("@CodeVeThang", !String.IsNullOrEmpty(objOrder.CodeVeThang) ? (object)objOrder.CodeVeThang : System.DBNull.Value));
+            cmdSql.Parameters.Add(new SqlParameter("@IsKhamBenh", objOrder.IsKhamBenh));
+            cmdSql.Parameters.Add(new SqlParameter("@TrangThaiThanhToan", objOrder.TrangThaiThanhToan));
+            cmdSql.Parameters.Add(new SqlParameter("@NgayThanhToan", objOrder.NgayThanhToan == DateTime.MinValue ? System.DBNull.Value : (object)objOrder.NgayThanhToan));
             try
             {
                 sqlConn.Open();
@@ -127,16 +133,19 @@ namespace DataLib
         }
 
         /// <summary>
-        /// trangthai is sent as a string here, unlike the int passed by GetListOrder.
+        /// trangthai is sent as a string here, unlike the int passed by GetListOrder. A PageSize of 0
+        /// returns every match.
         /// </summary>
-        public static List<OrderInfo> GetTimkiemOrder(string MaChiNhanh, string trangthai, DateTime Tungay, DateTime Denngay)
+        public static List<OrderInfo> GetTimkiemOrder(string MaChiNhanh, string trangthai, DateTime Tungay, DateTime Denngay, int PageIndex, int PageSize)
         {
             List<OrderInfo> lb = new List<OrderInfo>();
             SqlParameter[] arrPa = new SqlParameter[] { 
                 new SqlParameter("@MaChiNhanh", MaChiNhanh), 
                 new SqlParameter("@TrangThai", trangthai),
                 new SqlParameter("@Tungay", Tungay),
-                new SqlParameter("@Denngay", Denngay) 
+                new SqlParameter("@Denngay", Denngay),
+                new SqlParameter("@PageIndex", PageIndex),
+                new SqlParameter("@PageSize", PageSize)
             };
             IDataReader r = DataHelper.ExecuteReader(Config.ConnectString, "GetTimkiemOrder", arrPa);
             if (r != null)
@@ -152,15 +161,21 @@ namespace DataLib
             return lb;
         }
 
+        public static Boolean TraPhongOrder(OrderInfo objOrder)
+        {
+            return ThanhToanOrder(objOrder, "TraPhongOrder");
+        }
+
         /// <summary>
-        /// Sends the same parameter set as UpdateOrder, but to the ThanhToanOrder procedure.
-        /// TrangThai is sent as it stands on objOrder; this method does not change it.
+        /// Sends the same parameter set as UpdateOrder, but to the ThanhToanOrder procedure (or the
+        /// one named, for TraPhongOrder). TrangThai is sent as it stands on objOrder; this method
+        /// does not change it.
         /// </summary>
-        public static Boolean ThanhToanOrder(OrderInfo objOrder)
+        public static Boolean ThanhToanOrder(OrderInfo objOrder, string procedure = "ThanhToanOrder")
         {
             Boolean isSuccess = true;
             SqlConnection sqlConn = new SqlConnection(Config.ConnectString);
-            SqlCommand cmdSql = new SqlCommand("ThanhToanOrder", sqlConn);
+            SqlCommand cmdSql = new SqlCommand(procedure, sqlConn);
             cmdSql.CommandType = CommandType.StoredProcedure;
             cmdSql.Parameters.Add(new SqlParameter("@ID", objOrder.ID));
             SqlParameter sqlpaTime =
@@ -176,6 +191,12 @@ namespace DataLib
             cmdSql.Parameters.Add(new SqlParameter("@ThoiGianRa", objOrder.ThoiGianRa == DateTime.MinValue ? System.DBNull.Value : (object)objOrder.ThoiGianRa));
             cmdSql.Parameters.Add(new SqlParameter("@SoLuong", objOrder.SoLuong));
             cmdSql.Parameters.Add(new SqlParameter("@GhiChu", !String.IsNullOrEmpty(objOrder.GhiChu) ? (object)objOrder.GhiChu : System.DBNull.Value));
+            cmdSql.Parameters.Add(new SqlParameter("@MaKH", !String.IsNullOrEmpty(objOrder.MaKH) ? (object)objOrder.MaKH : System.DBNull.Value));
+            cmdSql.Parameters.Add(new SqlParameter("@CreateBy", !String.IsNullOrEmpty(objOrder.CreateBy) ? (object)objOrder.CreateBy : System.DBNull.Value));
+            cmdSql.Parameters.Add(new SqlParameter("@CodeVeThang", !String.IsNullOrEmpty(objOrder.CodeVeThang) ? (object)objOrder.CodeVeThang : System.DBNull.Value));
+            cmdSql.Parameters.Add(new SqlParameter("@IsKhamBenh", objOrder.IsKhamBenh));
+            cmdSql.Parameters.Add(new SqlParameter("@TrangThaiThanhToan", objOrder.TrangThaiThanhToan));
+            cmdSql.Parameters.Add(new SqlParameter("@NgayThanhToan", objOrder.NgayThanhToan == DateTime.MinValue ? System.DBNull.Value : (object)objOrder.NgayThanhToan));
             try
             {
                 sqlConn.Open();

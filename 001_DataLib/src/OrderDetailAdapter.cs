@@ -128,6 +128,14 @@ namespace DataLib
             cmdSql.Parameters.Add(new SqlParameter("@trangthai", objOrderDetail.trangthai));
             cmdSql.Parameters.Add(new SqlParameter("@chietkhau", objOrderDetail.chietkhau));
             cmdSql.Parameters.Add(new SqlParameter("@sophut", objOrderDetail.sophut));
+            cmdSql.Parameters.Add(new SqlParameter("@IsChietkhau", objOrderDetail.IsChietkhau));
+            cmdSql.Parameters.Add(new SqlParameter("@IsVeThang", objOrderDetail.IsVeThang));
+            cmdSql.Parameters.Add(new SqlParameter("@VeThang", !String.IsNullOrEmpty(objOrderDetail.VeThang) ? (object)objOrderDetail.VeThang : System.DBNull.Value));
+            cmdSql.Parameters.Add(new SqlParameter("@IsVIP", objOrderDetail.IsVIP));
+            cmdSql.Parameters.Add(new SqlParameter("@giaNV", objOrderDetail.giaNV));
+            cmdSql.Parameters.Add(new SqlParameter("@IsXuatAn", objOrderDetail.IsXuatAn));
+            cmdSql.Parameters.Add(new SqlParameter("@SdtNV", !String.IsNullOrEmpty(objOrderDetail.SdtNV) ? (object)objOrderDetail.SdtNV : System.DBNull.Value));
+            cmdSql.Parameters.Add(new SqlParameter("@CreateBy", !String.IsNullOrEmpty(objOrderDetail.CreateBy) ? (object)objOrderDetail.CreateBy : System.DBNull.Value));
 
             try
             {
@@ -143,6 +151,15 @@ namespace DataLib
                 sqlConn.Close();
             }
             return isSuccess;
+        }
+
+        /// <summary>
+        /// Stamps every line of the invoice with the user. Returns the rows affected, -1 on error.
+        /// </summary>
+        public static int UpdateOrderDetailByUser(string MaHD, string userName)
+        {
+            SqlParameter[] arrPa = new SqlParameter[] { new SqlParameter("@MaHD", MaHD), new SqlParameter("@UserName", userName) };
+            return DataHelper.ExecuteNonQuery(Config.ConnectString, "UpdateOrderDetailByUser", arrPa);
         }
     }
 }

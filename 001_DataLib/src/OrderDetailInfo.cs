@@ -50,6 +50,14 @@ namespace DataLib
         /// sott is a string, so ordering by it compares text: "10" sorts before "9".
         /// </summary>
         private string _sott;
+        private bool _isChietkhau;
+        private bool _isVeThang;
+        private string _veThang;
+        private bool _isVIP;
+        private int _giaNV;
+        private bool _isXuatAn;
+        private string _sdtNV;
+        private string _createBy;
         public int ID
         {
             get
@@ -347,6 +355,102 @@ namespace DataLib
             set
             {
                 _sott = value;
+            }
+        }
+
+        public bool IsChietkhau
+        {
+            get
+            {
+                return _isChietkhau;
+            }
+            set
+            {
+                _isChietkhau = value;
+            }
+        }
+
+        public bool IsVeThang
+        {
+            get
+            {
+                return _isVeThang;
+            }
+            set
+            {
+                _isVeThang = value;
+            }
+        }
+
+        public string VeThang
+        {
+            get
+            {
+                return _veThang;
+            }
+            set
+            {
+                _veThang = value;
+            }
+        }
+
+        public bool IsVIP
+        {
+            get
+            {
+                return _isVIP;
+            }
+            set
+            {
+                _isVIP = value;
+            }
+        }
+
+        public int giaNV
+        {
+            get
+            {
+                return _giaNV;
+            }
+            set
+            {
+                _giaNV = value;
+            }
+        }
+
+        public bool IsXuatAn
+        {
+            get
+            {
+                return _isXuatAn;
+            }
+            set
+            {
+                _isXuatAn = value;
+            }
+        }
+
+        public string SdtNV
+        {
+            get
+            {
+                return _sdtNV;
+            }
+            set
+            {
+                _sdtNV = value;
+            }
+        }
+
+        public string CreateBy
+        {
+            get
+            {
+                return _createBy;
+            }
+            set
+            {
+                _createBy = value;
             }
         }
     }

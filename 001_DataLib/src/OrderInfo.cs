@@ -4,9 +4,10 @@ using System.Web;
 namespace DataLib
 {
     /// <summary>
-    /// Order header read and written by OrderDataAdapter. UpdateOrder and ThanhToanOrder send ID,
-    /// LastUpdated, UpdatedBy, IsDelete, MaHD, TenKH, NgayGioTao, TrangThai, ThoiGianVao,
-    /// ThoiGianRa, SoLuong and GhiChu. The other properties are not sent by them.
+    /// Order header read and written by OrderDataAdapter. UpdateOrder, ThanhToanOrder and
+    /// TraPhongOrder send ID, LastUpdated, UpdatedBy, IsDelete, MaHD, TenKH, NgayGioTao, TrangThai,
+    /// ThoiGianVao, ThoiGianRa, SoLuong, GhiChu, MaKH, CreateBy, CodeVeThang, IsKhamBenh,
+    /// TrangThaiThanhToan and NgayThanhToan. The other properties are read only.
     /// </summary>
     public class OrderInfo
     {
@@ -34,6 +35,15 @@ namespace DataLib
         private int _songuoi;
         private string _nhanvien;
         private string _ghichu;
+        private string _createBy;
+        private int _slVeThang;
+        private int _slVIP;
+        private int _tongTienduocgiam;
+        private int _tienThanhToan;
+        private int _trangThaiThanhToan;
+        private DateTime _ngayThanhToan;
+        private string _codeVeThang;
+        private bool _isKhamBenh;
         #endregion
         #region PublicProperties
         public Int32 ID
@@ -149,6 +159,51 @@ namespace DataLib
         {
             get { return this._nhanvien; }
             set { this._nhanvien = value; }
+        }
+        public string CreateBy
+        {
+            get { return _createBy; }
+            set { _createBy = value; }
+        }
+        public Int32 slVeThang
+        {
+            get { return _slVeThang; }
+            set { _slVeThang = value; }
+        }
+        public Int32 slVIP
+        {
+            get { return _slVIP; }
+            set { _slVIP = value; }
+        }
+        public Int32 TongTienduocgiam
+        {
+            get { return _tongTienduocgiam; }
+            set { _tongTienduocgiam = value; }
+        }
+        public Int32 TienThanhToan
+        {
+            get { return _tienThanhToan; }
+            set { _tienThanhToan = value; }
+        }
+        public Int32 TrangThaiThanhToan
+        {
+            get { return _trangThaiThanhToan; }
+            set { _trangThaiThanhToan = value; }
+        }
+        public DateTime NgayThanhToan
+        {
+            get { return _ngayThanhToan; }
+            set { _ngayThanhToan = value; }
+        }
+        public string CodeVeThang
+        {
+            get { return _codeVeThang; }
+            set { _codeVeThang = value; }
+        }
+        public bool IsKhamBenh
+        {
+            get { return _isKhamBenh; }
+            set { _isKhamBenh = value; }
         }
         #endregion
     }

@@ -78,6 +78,8 @@ namespace DataLib.Core
         {
             get
             {
+                string result = System.Configuration.ConfigurationManager.AppSettings["ConnectString"];
+                if (!string.IsNullOrEmpty(result)) return result;
                 return "Data Source=db.sauna.example;Initial Catalog=sauna;User ID=sa;Password=<password>";
             }
         }

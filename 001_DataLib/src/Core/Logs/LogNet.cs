@@ -71,19 +71,25 @@ namespace DataLib.Core.Logs
             strLog.Append(Environment.NewLine + "#############################################################################");
             WriteLogs(strLog.ToString());
         }
-        public static void Info2(string info, string inputParam = "")
+        /// <summary>
+        /// The request's address, or empty outside a request (as in the Windows Forms program), so
+        /// every entry type logs without an HttpContext.
+        /// </summary>
+        private static string CurrentUrl()
         {
-            StringBuilder strLog = new StringBuilder();
-            string url = "";
             try
             {
-                // Outside a request this throws, which leaves url empty. Info2 still logs without
-                // an HttpContext.
-                url = HttpContext.Current.Request.Url.ToString();
+                return HttpContext.Current.Request.Url.ToString();
             }
             catch (Exception)
             {
+                return "";
             }
+        }
+        public static void Info2(string info, string inputParam = "")
+        {
+            StringBuilder strLog = new StringBuilder();
+            string url = CurrentUrl();
             // "hh" with "tt" gives a 12-hour time with the culture's AM/PM designator. In a
             // culture with no designator, morning and evening look the same.
             strLog.AppendFormat("{0} {1} | Url: {2}", Environment.NewLine, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss tt"), url);
@@ -99,9 +105,7 @@ namespace DataLib.Core.Logs
         public static void Info(string info, string inputParam = "")
         {
             StringBuilder strLog = new StringBuilder();
-            // Unlike Info2, this reads HttpContext.Current.Request directly and needs a live
-            // request.
-            strLog.AppendFormat("{0} {1} | Url: {2}", Environment.NewLine, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss tt"), HttpContext.Current.Request.Url);
+            strLog.AppendFormat("{0} {1} | Url: {2}", Environment.NewLine, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss tt"), CurrentUrl());
             if (!string.IsNullOrEmpty(inputParam))
             {
                 strLog.AppendFormat("{0} InPutParam: {1}", Environment.NewLine, inputParam);
@@ -136,7 +140,7 @@ namespace DataLib.Core.Logs
             StringBuilder strLog = new StringBuilder();
             // Error entries use a two-digit year with extra spaces, unlike the other entry types.
             strLog.AppendFormat("{0} {1} | Url: {2}", Environment.NewLine, DateTime.Now.ToString("dd-MM-yy    hh:mm:ss tt"),
-                                HttpContext.Current.Request.Url);
+                                CurrentUrl());
             strLog.AppendFormat("{0} Error: {1}", Environment.NewLine, err);
             strLog.Append(Environment.NewLine + "----------------------------------------------------" + Environment.NewLine);
             WriteLogs(strLog.ToString());

@@ -3,8 +3,7 @@ using System;
 namespace DataLib.Core.Logs
 {
     /// <summary>
-    /// Forwards to LogNet. Info, Error(Exception) and both format overloads end in LogNet methods
-    /// that read HttpContext.Current.Request, so they need a live request.
+    /// Forwards to LogNet. Every entry logs with or without a web request.
     /// </summary>
     public static class Logger
     {
