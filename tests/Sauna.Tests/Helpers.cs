@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using DataLib.Core;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Sauna.Tests
+{
+    /// <summary>Test setup: the XPO default session, SQL for arranging data, and form access.</summary>
+    public static class Db
+    {
+        static Db() { DevExpress.Xpo.Session.DefaultSession.ConnectionString = Config.ConnectString; }
+
+        /// <summary>Runs SQL on the test database (arranging data only) and returns the first value.</summary>
+        public static object Sql(string sql, params object[] values)
+        {
+            using (var connection = new SqlConnection(Config.ConnectString))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Every invoice so far is deleted, so rooms and staff are free.</summary>
+        public static void FreeAll() { Sql("UPDATE Orders SET IsDelete = 1"); }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static void Call(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs action and answers each EasyDialog it shows with the next of answers (OK when they
+        /// run out); returns the dialogs' texts.
+        /// </summary>
+        public static List<string> Answer(Action action, params DialogResult[] answers)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Name == "EasyDialog" && f.Visible)
+                    {
+                        texts.Add(f.Controls["message"].Text);
+                        bool yesNo = f.Controls.Count > 2;
+                        f.DialogResult = !yesNo ? DialogResult.OK : texts.Count <= answers.Length ? answers[texts.Count - 1] : DialogResult.No;
+                        break;
+                    }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+    }
+}
