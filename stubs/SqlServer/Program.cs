@@ -233,7 +233,7 @@ class TdsServer
                         while (rd.Read()) { w.Row(rd, columns); rows++; }
                         w.Done(doneToken, 0x10 | (rpc ? 0 : 0x01), rows);
                     } while (rd.NextResult());
-                    if (rd.RecordsAffected >= 0) w.Done(doneToken, 0x10 | (rpc ? 0 : 0x01), rd.RecordsAffected);
+                    if (rd.RecordsAffected >= 0) w.Done(doneToken, 0x10 | (rpc ? 0 : 0x01), rd.RecordsAffected, 0xC5);
                 }
             }
         }
@@ -344,9 +344,10 @@ class TokenWriter
     public void Int(int v) => Bytes(BitConverter.GetBytes(v));
     public byte[] ToArray() => ms.ToArray();
 
-    public void Done(byte token, int status, long rows)
+    /// <summary>A DONE token; a count of rows changed is marked as UPDATE (0xC5), as SqlClient counts only those.</summary>
+    public void Done(byte token, int status, long rows, int command = 0xC1)
     {
-        Byte(token); UShort(status); UShort(0xC1); Bytes(BitConverter.GetBytes(rows));
+        Byte(token); UShort(status); UShort(command); Bytes(BitConverter.GetBytes(rows));
     }
 
     public void EnvChange(int type, byte[] newValue, byte[] oldValue)
