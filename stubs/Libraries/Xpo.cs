@@ -198,7 +198,7 @@ namespace DevExpress.Xpo
         public XPCollection(IContainer container) { container.Add(this); }
         public Type ObjectType { get; set; }
         public void Reload() { objects = null; }
-        public IEnumerator GetEnumerator() { return (objects ?? (objects = Session.DefaultSession.Load(ObjectType, null, null, false))).GetEnumerator(); }
+        public IEnumerator GetEnumerator() { return ObjectType == null ? new object[0].GetEnumerator() : (objects ?? (objects = Session.DefaultSession.Load(ObjectType, null, null, false))).GetEnumerator(); }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -384,6 +384,7 @@ namespace DevExpress.XtraEditors
                 };
                 menu.Items.Add(entry);
             }
+            ContextMenuStrip = menu;
             menu.Show(this, new Point(0, Height));
         }
     }

@@ -9,7 +9,7 @@ using Xunit;
 namespace Sauna.Tests
 {
     /// <summary>DataLib's adapters end to end: SqlClient, the SQL Server stand-in, MariaDB.</summary>
-    public class DatabaseTests
+    public class DatabaseTests : DbTest
     {
         static OrderDetailInfo Line(string maHD, string maDV, string maPhong, string maNV, int gia, DateTime vao, int phut, int chietkhau = 0)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
@@ -10,10 +11,15 @@ using Xunit;
 
 namespace Sauna.Tests
 {
-    /// <summary>Test setup: the XPO default session, SQL for arranging data, and form access.</summary>
+    /// <summary>Tests on the database: XPO's default session points at it, as the program's start does.</summary>
+    public abstract class DbTest
+    {
+        protected DbTest() { DevExpress.Xpo.Session.DefaultSession.ConnectionString = Config.ConnectString; }
+    }
+
+    /// <summary>SQL for arranging data, form access and answers to dialogs.</summary>
     public static class Db
     {
-        static Db() { DevExpress.Xpo.Session.DefaultSession.ConnectionString = Config.ConnectString; }
 
         /// <summary>Runs SQL on the test database (arranging data only) and returns the first value.</summary>
         public static object Sql(string sql, params object[] values)
@@ -35,9 +41,22 @@ namespace Sauna.Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
-        public static void Call(object o, string handler)
+        public static void Call(object o, string handler, EventArgs args = null)
         {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, args ?? EventArgs.Empty });
+        }
+
+        /// <summary>Runs action; when a T is shown, fill acts on it.</summary>
+        public static void WhenShown<T>(Action action, Action<T> fill) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null) { timer.Stop(); fill(form); }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Dispose(); }
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ using Xunit;
 namespace Sauna.Tests
 {
     /// <summary>Each persistent class's save rules, through a real save to the database.</summary>
-    public class PersistentTests
+    public class PersistentTests : DbTest
     {
         static string Unique() { return Guid.NewGuid().ToString("N").Substring(0, 8); }
         static string Refused(Action save) { return Assert.ThrowsAny<Exception>(save).Message; }
