@@ -103,8 +103,8 @@ CREATE PROCEDURE GetOrderInfo(p_MaHD VARCHAR(50))
   SELECT * FROM vOrders WHERE MaHD = p_MaHD AND IsDelete = 0 //
 CREATE PROCEDURE InserDraftOrder(p_TrangThai INT)
 BEGIN
-  INSERT INTO Orders (MaHD, NgayGioTao, TrangThai, MaCN, IsDelete)
-  SELECT CONCAT('HD', COALESCE(MAX(ID), 0) + 1), NOW(), p_TrangThai, (SELECT MaCN FROM ChiNhanh WHERE IsDelete = 0 ORDER BY ID LIMIT 1), 0 FROM Orders;
+  INSERT INTO Orders (MaHD, NgayGioTao, ThoiGianVao, TrangThai, MaCN, IsDelete)
+  SELECT CONCAT('HD', COALESCE(MAX(ID), 0) + 1), NOW(), NOW(), p_TrangThai, (SELECT MaCN FROM ChiNhanh WHERE IsDelete = 0 ORDER BY ID LIMIT 1), 0 FROM Orders;
   SELECT * FROM vOrders WHERE ID = LAST_INSERT_ID();
 END //
 CREATE PROCEDURE UpdateOrder(p_ID INT, p_LastUpdated DATETIME, p_UpdatedBy VARCHAR(100), p_IsDelete TINYINT(1), p_MaHD VARCHAR(50), p_TenKH VARCHAR(255),
@@ -142,7 +142,7 @@ END //
 CREATE PROCEDURE GetOrderDetailInfo(p_ID INT)
   SELECT * FROM vOrderDetail WHERE ID = p_ID //
 CREATE PROCEDURE GetListOrderDetail(p_MaChiNhanh VARCHAR(50), p_MaHD VARCHAR(50))
-  SELECT vOrderDetail.*, ROW_NUMBER() OVER (ORDER BY ID) AS sott FROM vOrderDetail WHERE MaHD = p_MaHD AND IsDelete = 0 ORDER BY ID //
+  SELECT vOrderDetail.*, ROW_NUMBER() OVER (ORDER BY ID) AS sott FROM vOrderDetail WHERE MaHD = p_MaHD AND IsDelete = 0 ORDER BY ID DESC //
 CREATE PROCEDURE InserDraftOrderDetail(p_TrangThai INT, p_MaHD VARCHAR(50))
 BEGIN
   INSERT INTO OrderDetail (MaHD, gia, ngayTao, GioVao, GioRa, trangthai, sophut, IsDelete)

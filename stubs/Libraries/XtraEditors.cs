@@ -242,6 +242,12 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get { return autoSizeMode; } set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; } }
         public ImageAlignToText ImageAlignToText { get; set; }
+        // Mono's Label draws nothing when a line is taller than a fixed-size label; the text is drawn here instead.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (AutoSize) base.OnPaint(e);
+            else TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.NoPadding);
+        }
     }
 
     public class SimpleButtonImageOptions { public Image Image { get; set; } public ImageLocation Location { get; set; } }

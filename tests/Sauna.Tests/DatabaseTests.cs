@@ -42,11 +42,11 @@ namespace Sauna.Tests
             Assert.Equal("Phòng 1, Phòng 2", stored.listPhong);
 
             var lines = OrderDetailAdapter.GetListOrderDetail("CN01", order.MaHD);
-            Assert.Equal(new[] { "1", "2" }, lines.Select(l => l.sott));
-            Assert.Equal(new[] { "Xông hơi", "Massage body" }, lines.Select(l => l.TenDV));
+            Assert.Equal(new[] { "2", "1" }, lines.Select(l => l.sott));
+            Assert.Equal(new[] { "Massage body", "Xông hơi" }, lines.Select(l => l.TenDV));
             Assert.All(lines, l => Assert.Equal("Đang sử dụng", l.sTrangthai));
-            Assert.Equal(lines[1].GioVao.AddMinutes(90), lines[1].GioRa);
-            Assert.Equal(new object[] { true, true, 80000, "0901", "letan", "Trần Thị Bình" }, new object[] { lines[1].IsVIP, lines[1].IsXuatAn, lines[1].giaNV, lines[1].SdtNV, lines[1].CreateBy, lines[1].HoTenNV });
+            Assert.Equal(lines[0].GioVao.AddMinutes(90), lines[0].GioRa);
+            Assert.Equal(new object[] { true, true, 80000, "0901", "letan", "Trần Thị Bình" }, new object[] { lines[0].IsVIP, lines[0].IsXuatAn, lines[0].giaNV, lines[0].SdtNV, lines[0].CreateBy, lines[0].HoTenNV });
             Assert.Equal("Phòng 2", OrderDetailAdapter.GetOrderDetailInfo(vip.ID).TenPhong);
         }
 

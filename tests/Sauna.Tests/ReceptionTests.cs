@@ -105,6 +105,8 @@ namespace Sauna.Tests
                 Db.Answer(() => Db.Call(frm, "btnDetailDelete_Click"), Yes);
                 Assert.Equal(2, F<GridView>(frm, "gridView2").RowCount);
                 Assert.Equal("300000", F<TextEdit>(frm, "txtTongTien").Text);
+                Db.Call(frm, "btnDetailNew_Click");
+                Assert.Equal(new[] { "Có dịch vụ chưa cập nhật!" }, Db.Answer(() => Db.Call(frm, "btnDetailNew_Click")));
             }
         }
 
