@@ -280,36 +280,21 @@ class TdsReader
         byte type = Byte();
         switch (type)
         {
-            case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x6E:
+            case 0x26: case 0x68: case 0x6F:
                 {
                     Byte();
                     int len = Byte();
                     if (len == 0) return null;
                     byte[] b = Take(len);
                     if (type == 0x68) return b[0] != 0;
-                    if (type == 0x6D) return len == 4 ? (double)BitConverter.ToSingle(b, 0) : BitConverter.ToDouble(b, 0);
                     if (type == 0x6F)
-                        return len == 4 ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2))
-                                        : new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) * 10 / 3.0));
-                    if (type == 0x6E)
-                        return (len == 4 ? BitConverter.ToInt32(b, 0) : ((long)BitConverter.ToInt32(b, 0) << 32) | BitConverter.ToUInt32(b, 4)) / 10000m;
-                    return len == 1 ? b[0] : len == 2 ? BitConverter.ToInt16(b, 0) : len == 4 ? BitConverter.ToInt32(b, 0) : (object)BitConverter.ToInt64(b, 0);
+                        return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) * 10 / 3.0));
+                    return BitConverter.ToInt32(b, 0);
                 }
-            case 0x6A: case 0x6C:
-                {
-                    Byte(); Byte(); int scale = Byte();
-                    int len = Byte();
-                    if (len == 0) return null;
-                    bool positive = Byte() == 1;
-                    byte[] b = Take(len - 1);
-                    var value = new System.Numerics.BigInteger(b.Concat(new byte[] { 0 }).ToArray());
-                    decimal d = (decimal)value / (decimal)Math.Pow(10, scale);
-                    return positive ? d : -d;
-                }
-            case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD:
+            case 0xE7: case 0xA5:
                 {
                     int max = UShort();
-                    bool text = type != 0xA5 && type != 0xAD;
+                    bool text = type == 0xE7;
                     if (text) Take(5);
                     byte[] data;
                     if (max == 0xFFFF)
@@ -326,8 +311,7 @@ class TdsReader
                         if (len == 0xFFFF) return null;
                         data = Take(len);
                     }
-                    if (!text) return data;
-                    return type == 0xE7 || type == 0xEF ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data);
+                    return text ? Encoding.Unicode.GetString(data) : (object)data;
                 }
             default:
                 throw new NotSupportedException("TDS parameter type 0x" + type.ToString("X2"));
