@@ -60,7 +60,8 @@ namespace DataLib
             cmdSql.CommandType = CommandType.StoredProcedure;
             cmdSql.Parameters.Add(new SqlParameter("@ID", objOrder.ID));
             // DateTime.MinValue means unset and goes as NULL, since the SQL Server datetime type
-            // cannot hold it. NgayGioTao, ThoiGianVao and ThoiGianRa below follow the same rule.
+            // cannot hold it. NgayGioTao, ThoiGianVao, ThoiGianRa and NgayThanhToan below follow the
+            // same rule.
             SqlParameter sqlpaTime =
                     new SqlParameter("@LastUpdated", objOrder.LastUpdated == DateTime.MinValue ? System.DBNull.Value : (object)objOrder.LastUpdated);
             cmdSql.Parameters.Add(sqlpaTime);

@@ -154,7 +154,8 @@ namespace DataLib
         }
 
         /// <summary>
-        /// Stamps every line of the invoice with the user. Returns the rows affected, -1 on error.
+        /// Stamps every line of the invoice with the user. Returns the rows affected; a SqlException
+        /// reaches the caller.
         /// </summary>
         public static int UpdateOrderDetailByUser(string MaHD, string userName)
         {

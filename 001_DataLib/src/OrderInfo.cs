@@ -115,7 +115,8 @@ namespace DataLib
         }
         public DateTime TimeActive { get; set; }
         /// <summary>
-        /// DateTime.MinValue here means unset, and UpdateOrder and ThanhToanOrder send it as NULL.
+        /// DateTime.MinValue here means unset, and UpdateOrder, ThanhToanOrder and TraPhongOrder send
+        /// it as NULL.
         /// </summary>
         public DateTime NgayGioTao
         {

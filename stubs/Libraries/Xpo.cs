@@ -184,7 +184,7 @@ namespace DevExpress.Xpo
         public Session Session { get; }
         public int ID { get; internal set; }
         public bool IsNewObject { get; internal set; } = true;
-        public bool IsDeleted { get; internal set; }
+        public bool IsDeleted { get; }
         public virtual void AfterConstruction() { }
         protected internal virtual void OnSaving() { }
         protected internal virtual void OnSaved() { }

@@ -16,12 +16,12 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.Utils
 {
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum HorzAlignment { Default, Center, Far }
+    public enum VertAlignment { Default, Center }
     public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum DefaultBoolean { True, False, Default }
-    public enum Locations { Default, Top, Bottom, Left, Right }
-    public enum GroupStyle { Default, Light, Title, Card }
+    public enum DefaultBoolean { Default }
+    public enum Locations { Default, Right }
+    public enum GroupStyle { Default, Light }
     public class TextOptions { public HorzAlignment HAlignment { get; set; } public VertAlignment VAlignment { get; set; } }
     public class AppearanceOptions { public bool UseFont { get; set; } public bool UseForeColor { get; set; } public bool UseBackColor { get; set; } public bool UseTextOptions { get; set; } }
     public class AppearanceObject
@@ -35,7 +35,7 @@ namespace DevExpress.Utils
     public class FormatInfo { public string FormatString { get; set; } public FormatType FormatType { get; set; } }
 
     /// <summary>Reads a named property or public field of a data row.</summary>
-    public static class DataValue
+    internal static class DataValue
     {
         public static object Get(object row, string name)
         {
@@ -56,8 +56,8 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Data
 {
-    public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum ColumnSortOrder { None }
+    public enum UnboundColumnType { Bound, DateTime }
 }
 
 namespace DevExpress.Data.Mask { public class NumericMaskManager { } }
@@ -66,7 +66,7 @@ namespace DevExpress.LookAndFeel { public class UserLookAndFeel { public string 
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, Numeric, DateTime, RegEx, Simple }
+    public enum MaskType { None, Numeric }
     public class MaskProperties { public string EditMask { get; set; } public MaskType MaskType { get; set; } }
 }
 
@@ -100,29 +100,25 @@ namespace DevExpress.XtraSplashScreen
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum ButtonPredefines { Glyph, Ellipsis, Combo, Close, Delete }
-    public class EditorButton { public EditorButton(ButtonPredefines kind) { Kind = kind; } public ButtonPredefines Kind { get; } }
+    public enum BorderStyles { Default, NoBorder, Simple }
+    public enum ButtonPredefines { Combo }
+    public class EditorButton { public EditorButton(ButtonPredefines kind) { } }
     public class EditorButtonCollection : List<EditorButton> { }
 
     public class CheckedListBoxItem
     {
         public CheckedListBoxItem(object value, CheckState checkState) : this(value, checkState, true) { }
         public CheckedListBoxItem(object value, CheckState checkState, bool enabled) { Value = value; CheckState = checkState; Enabled = enabled; }
-        public object Value { get; set; }
+        public object Value { get; }
         public CheckState CheckState { get; set; }
-        public bool Enabled { get; set; }
+        public bool Enabled { get; }
     }
     public class CheckedListBoxItemCollection : List<CheckedListBoxItem> { }
 
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo(string fieldName, string caption) : this(fieldName, caption, 20, FormatType.None, "", true, HorzAlignment.Default, DevExpress.Data.ColumnSortOrder.None, DefaultBoolean.Default) { }
-        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder, DefaultBoolean allowSort)
-        { FieldName = fieldName; Caption = caption; Visible = visible; }
-        public string FieldName { get; }
-        public string Caption { get; }
-        public bool Visible { get; }
+        public LookUpColumnInfo(string fieldName, string caption) { }
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, DevExpress.Data.ColumnSortOrder sortOrder, DefaultBoolean allowSort) { }
     }
     public class LookUpColumnInfoCollection : List<LookUpColumnInfo> { }
 }
@@ -217,10 +213,10 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-    public enum ImageAlignToText { None, LeftCenter, TopCenter }
-    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight }
-    public enum FindMode { Default, Always, FindClick }
+    public enum LabelAutoSizeMode { Default, None, Vertical }
+    public enum ImageAlignToText { None, LeftCenter }
+    public enum ImageLocation { Default, MiddleCenter }
+    public enum FindMode { Default, Always }
 
     public class FormatConditionRuleExpression
     {
@@ -240,7 +236,7 @@ namespace DevExpress.XtraEditors
         LabelAutoSizeMode autoSizeMode;
         public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public LabelAutoSizeMode AutoSizeMode { get { return autoSizeMode; } set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; } }
+        public LabelAutoSizeMode AutoSizeMode { get { return autoSizeMode; } set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default; } }
         public ImageAlignToText ImageAlignToText { get; set; }
         // Mono's Label draws nothing when a line is taller than a fixed-size label; the text is drawn here instead.
         protected override void OnPaint(PaintEventArgs e)

@@ -48,7 +48,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus }
+    public enum DrawFocusRectStyle { None, RowFocus }
     public class GridOptionsView { public bool ShowGroupPanel { get; set; } }
     public class GridOptionsBehavior { public bool Editable { get; set; } public bool ReadOnly { get; set; } }
     public class GridOptionsFind { public bool AlwaysVisible { get; set; } public DevExpress.XtraEditors.FindMode FindMode { get; set; } }
@@ -60,7 +60,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHandle { get; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
-    public class InitNewRowEventArgs : EventArgs { public int RowHandle { get; set; } }
+    public class InitNewRowEventArgs : EventArgs { public int RowHandle { get; } }
 
     public class GridView : BaseView
     {
@@ -178,7 +178,7 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraNavBar
 {
-    public class NavBarLinkEventArgs : EventArgs { public NavBarLinkEventArgs(NavBarItem item) { Item = item; } public NavBarItem Item { get; } }
+    public class NavBarLinkEventArgs : EventArgs { }
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
 
     public class NavBarItem : Component
@@ -189,7 +189,7 @@ namespace DevExpress.XtraNavBar
         public string Caption { get; set; }
         public bool Enabled { get { return enabled; } set { enabled = value; if (Link != null) Link.Enabled = value; } }
         public event NavBarLinkEventHandler LinkClicked;
-        internal void Click() { LinkClicked?.Invoke(this, new NavBarLinkEventArgs(this)); }
+        internal void Click() { LinkClicked?.Invoke(this, new NavBarLinkEventArgs()); }
     }
 
     public class NavBarGroup : Component
@@ -199,17 +199,19 @@ namespace DevExpress.XtraNavBar
         public List<NavBarItem> ItemLinks { get; } = new List<NavBarItem>();
     }
 
-    /// <summary>Each group's caption with its items' links below it; a click on a link raises its item's LinkClicked.</summary>
+    /// <summary>
+    /// Each group's caption with its items' links below it, laid out when the control is created; a
+    /// click on a link raises its item's LinkClicked.
+    /// </summary>
     public class NavBarControl : FlowLayoutPanel
     {
         public NavBarControl() { FlowDirection = FlowDirection.TopDown; WrapContents = false; }
         public List<NavBarGroup> Groups { get; } = new List<NavBarGroup>();
         public List<NavBarItem> Items { get; } = new List<NavBarItem>();
 
-        /// <summary>Lays out the groups and their links; called once they are all added.</summary>
-        public void Build()
+        protected override void OnCreateControl()
         {
-            Controls.Clear();
+            base.OnCreateControl();
             foreach (NavBarGroup group in Groups)
             {
                 Controls.Add(new Label { Text = group.Caption, AutoSize = true, Font = new Font(Font, FontStyle.Bold), Margin = new Padding(4, 10, 4, 4) });

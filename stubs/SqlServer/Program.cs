@@ -56,7 +56,6 @@ class TdsServer
                         case 0x10: Send(0x04, LoginResponse()); break;
                         case 0x01: Send(0x04, Execute(BatchText(message), null, false)); break;
                         case 0x03: Send(0x04, Rpc(message)); break;
-                        case 0x06: { var w = new TokenWriter(); w.Done(0xFD, 0x20, 0); Send(0x04, w.ToArray()); break; }
                         default: Send(0x04, Error(new Exception("Unsupported request type " + type), 0xFD)); break;
                     }
                 }
@@ -356,7 +355,6 @@ class TokenWriter
             else if (t == typeof(long) || t == typeof(uint) || t == typeof(ulong)) { Byte(0x26); Byte(8); }
             else if (t == typeof(bool)) { Byte(0x68); Byte(1); }
             else if (t == typeof(DateTime)) { Byte(0x6F); Byte(8); }
-            else if (t == typeof(double) || t == typeof(float)) { Byte(0x6D); Byte(8); }
             else if (t == typeof(decimal)) { Byte(0x6A); Byte(17); Byte(38); Byte(Scale(columns[i])); }
             else if (t == typeof(byte[])) { Byte(0xA5); UShort(0xFFFF); }
             else { Byte(0xE7); UShort(0xFFFF); Bytes(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }); }
@@ -392,7 +390,6 @@ class TokenWriter
                 var days = (d.Date - new DateTime(1900, 1, 1)).Days;
                 Byte(8); Int(days); Bytes(BitConverter.GetBytes((uint)Math.Round(d.TimeOfDay.TotalMilliseconds * 0.3)));
             }
-            else if (t == typeof(double) || t == typeof(float)) { Byte(8); Bytes(BitConverter.GetBytes(Convert.ToDouble(v))); }
             else if (t == typeof(decimal))
             {
                 decimal d = Math.Round(Convert.ToDecimal(v), Scale(columns[i]));

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DataLib;
 using DevExpress.XtraNavBar;
@@ -109,7 +108,6 @@ namespace SaunaManagement.View
             this.navBarControl1.Items.Add(this.navNhanVien);
             this.navBarControl1.Items.Add(this.navTemp);
             this.navBarControl1.Items.Add(this.navTestModule);
-            this.navBarControl1.Build();
             // 
             // FrmMain
             // 
