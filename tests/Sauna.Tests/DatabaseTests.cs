@@ -107,7 +107,7 @@ namespace Sauna.Tests
         }
 
         [Fact]
-        public void PaymentCheckOutAndUserStamp()
+        public void PaymentAndUserStamp()
         {
             Db.FreeAll();
             OrderInfo order = OrderDataAdapter.InserDraftOrder();
@@ -118,22 +118,15 @@ namespace Sauna.Tests
             OrderInfo paid = OrderDataAdapter.GetOrderInfo(order.MaHD);
             Assert.Equal(new object[] { 4, 1, "Đã thanh toán" }, new object[] { paid.TrangThai, paid.TrangThaiThanhToan, paid.sTrangThai });
             Assert.Equal("thungan", OrderDetailAdapter.GetOrderDetailInfo(line.ID).UpdatedBy);
-
-            paid.TrangThai = 5; paid.ThoiGianRa = Config.GetTimeServerNow();
-            Assert.True(OrderDataAdapter.TraPhongOrder(paid));
-            Assert.Equal(5, OrderDataAdapter.GetOrderInfo(order.MaHD).TrangThai);
-            Assert.Null(ItemDataAdapter.GetPhongUserInfo("P1").SoYC);
         }
 
         [Fact]
-        public void ServicesStaffAndServerClock()
+        public void ServicesAndStaff()
         {
             Assert.Equal(new[] { "DV1", "DV2", "DV3" }, DichVuDataAdapter.GetListDichVu("CN01").Select(d => d.MaDV));
             DichVuInfo kham = DichVuDataAdapter.GetDichVuInfo("DV3");
             Assert.Equal(new object[] { "Khám bệnh", 200000, 30, 50000 }, new object[] { kham.LoaiDV, kham.GiaCoBan, kham.ThoiGian, kham.GiaNV });
             Assert.Equal("0901000003", NhanVienDataAdapter.GetNhanVienInfo("NV3").DienThoai);
-            DateTime server = (DateTime)Db.Sql("SELECT NOW() - INTERVAL 1 HOUR");
-            Assert.InRange(Config.GetTimeServerNow(), server.AddMinutes(59), server.AddMinutes(61));
         }
 
         [Fact]

@@ -17,7 +17,7 @@ namespace Sauna.Tests
         protected DbTest() { DevExpress.Xpo.Session.DefaultSession.ConnectionString = Config.ConnectString; }
     }
 
-    /// <summary>SQL for arranging data, form access and answers to dialogs.</summary>
+    /// <summary>SQL for arranging data, form access, raising controls' events and answers to dialogs.</summary>
     public static class Db
     {
 
@@ -41,9 +41,10 @@ namespace Sauna.Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
-        public static void Call(object o, string handler, EventArgs args = null)
+        /// <summary>Raises an event the way the control does, through its non-public method (OnKeyDown, OnTick, OnRowClick, ...).</summary>
+        public static void Raise(object o, string method, params object[] args)
         {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, args ?? EventArgs.Empty });
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
         /// <summary>Runs action; when a T is shown, fill acts on it.</summary>
