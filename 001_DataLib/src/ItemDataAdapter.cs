@@ -46,8 +46,8 @@ namespace DataLib
         }
 
         /// <summary>
-        /// If the reader is null, this returns a new ItemPhongUser with default fields rather than
-        /// null. dTimeNow comes from the row, not from the local clock.
+        /// If the reader is null or no row matches, this returns a new ItemPhongUser with default
+        /// fields rather than null. dTimeNow comes from the row, not from the local clock.
         /// </summary>
         public static ItemPhongUser GetPhongUserInfo(string MaPhong)
         {
@@ -61,7 +61,7 @@ namespace DataLib
             var dt = DataHelper.ExecuteReader(Config.ConnectString, "GetPhongUserInfo", pr);
             if (dt != null)
             {
-                itemPhong = DataHelper.GetInfo<ItemPhongUser>(dt);
+                itemPhong = DataHelper.GetInfo<ItemPhongUser>(dt) ?? itemPhong;
                 // Derived times are set only when TrangThai is below 3. Otherwise they stay as
                 // GetInfo produced them.
                 if (itemPhong.TrangThai < 3)

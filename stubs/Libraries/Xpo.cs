@@ -104,10 +104,11 @@ namespace DevExpress.Xpo
 
         internal T Run<T>(string sql, object[] values, Func<SqlCommand, T> action) { return SqlRunner.Run(ConnectionString, sql, values, action); }
 
-        /// <summary>Evaluates an aggregate over the class's table; 0 when the table is empty.</summary>
+        /// <summary>Evaluates an aggregate over the class's table; null when it has no value (Max of an empty table).</summary>
         public object Evaluate<T>(CriteriaOperator expression, CriteriaOperator criteria)
         {
-            return Run("SELECT COALESCE(" + expression.Text + ", 0) FROM `" + XPClassInfo.Get(typeof(T)).Table + "`", null, c => c.ExecuteScalar());
+            object value = Run("SELECT " + expression.Text + " FROM `" + XPClassInfo.Get(typeof(T)).Table + "`", null, c => c.ExecuteScalar());
+            return value is DBNull ? null : value;
         }
 
         internal List<object> Load(Type type, string member, object value, bool filtered)

@@ -346,7 +346,10 @@ namespace DevExpress.XtraEditors
         public DateTime Time { get { return DateTime; } set { DateTime = value; } }
     }
 
-    /// <summary>A drop-down list; SelectedIndexChanged is raised when the user picks an item.</summary>
+    /// <summary>
+    /// A drop-down list; SelectedIndexChanged is raised when the user picks an item, and when a new
+    /// EditValue moves the selection to another item or to none.
+    /// </summary>
     public class ComboBoxEdit : ComboBox
     {
         object editValue;
@@ -356,8 +359,15 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get { return editValue; }
-            set { editValue = value; Text = Convert.ToString(value); }
+            set
+            {
+                int old = IndexOf(editValue);
+                editValue = value;
+                Text = Convert.ToString(value);
+                if (IndexOf(value) != old) SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
+        int IndexOf(object value) { return value == null ? -1 : Items.IndexOf(value); }
         protected override void OnSelectionChangeCommitted(EventArgs e)
         {
             base.OnSelectionChangeCommitted(e);

@@ -88,6 +88,7 @@ namespace Sauna.Tests
             Assert.Equal(order.MaHD, rooms["P1"].SoYC);
             Assert.Equal("1/2", rooms["P1"].TongGiuong);
             Assert.Equal("Nguyễn Văn An", ItemDataAdapter.GetPhongUserInfo("P1").Nhanvien);
+            Assert.Null(ItemDataAdapter.GetPhongUserInfo("P404").MaPhong);
         }
 
         [Fact]

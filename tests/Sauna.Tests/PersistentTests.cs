@@ -104,10 +104,10 @@ namespace Sauna.Tests
             order.Save();
             Assert.Equal("HD" + next, order.MaHD);
             Assert.InRange(order.NgayGioTao, Config.GetTimeServerNow().AddMinutes(-1), Config.GetTimeServerNow());
-            int next1 = MaxID("Order1") + 1;
+            Db.Sql("DELETE FROM Order1");
             var order1 = new Order1();
             order1.Save();
-            Assert.Equal("HD" + next1, order1.MaHD);
+            Assert.Equal("HD1", order1.MaHD);
         }
 
         [Fact]

@@ -177,6 +177,9 @@ namespace Sauna.Tests
             {
                 F<LookUpEdit>(frm, "lueDichVu").EditValue = "DV1";
                 F<RadioButton>(frm, "checkChietkhau").Checked = true;
+                F<SearchLookUpEdit>(frm, "sluNhanVien").EditValue = "NV1";
+                F<SearchLookUpEdit>(frm, "sluPhong").EditValue = "P1";
+                Assert.Equal(new[] { "Chưa nhập chiết khấu!" }, Press(frm, "btnDetailUpdate"));
                 var chietkhau = F<ComboBoxEdit>(frm, "cbbChietkhau");
                 chietkhau.SelectedItem = "10";
                 Db.Raise(chietkhau, "OnSelectionChangeCommitted", EventArgs.Empty);
@@ -291,6 +294,8 @@ namespace Sauna.Tests
                 Press(frm, "btnXoaOrder", Yes);
                 Assert.Equal(true, Db.Sql("SELECT IsDelete FROM Orders WHERE MaHD = @p0", maHD));
                 Assert.Equal(0, EasyObject.FindObject<VeThang>("MaCode", ve.MaCode).SoLanDung);
+                Assert.DoesNotContain(new[] { "btnXoaOrder", "btnChuyenTN", "btnNhanPhong" }, b => F<SimpleButton>(frm, b).Enabled);
+                Assert.True(F<SimpleButton>(frm, "btnNewOrder").Enabled);
             }
         }
 
@@ -325,12 +330,30 @@ namespace Sauna.Tests
             OrderDetailInfo line = OrderDetailAdapter.InserDraftOrderDetail(order.MaHD);
             line.MaDV = "DV1"; line.MaPhong = "P1"; line.MaNV = "NV1"; line.gia = 150000; line.trangthai = 2; line.IsChietkhau = true; line.chietkhau = 10;
             OrderDetailAdapter.UpdateOrderDetail(line);
-            using (FrmLeTan frm = Open(order.MaHD))
+            OrderDetailInfo plain = OrderDetailAdapter.InserDraftOrderDetail(order.MaHD);
+            plain.MaDV = "DV1"; plain.MaPhong = "P1"; plain.MaNV = "NV1"; plain.gia = 150000; plain.trangthai = 2;
+            OrderDetailAdapter.UpdateOrderDetail(plain);
+            string checkedOut = OrderDataAdapter.InserDraftOrder().MaHD;
+            Db.Sql("UPDATE Orders SET TrangThai = 5 WHERE MaHD = @p0", checkedOut);
+            using (var frm = new FrmLeTan())
             {
-                Assert.Equal(new object[] { "Khách A", true, 1 }, new object[] { Text(frm, "txtTenKhach"), F<SimpleButton>(frm, "btnXoaOrder").Enabled, F<GridView>(frm, "gridView2").RowCount });
-                ClickRow(frm, "gridView2", 0);
+                frm.Show();
+                Press(frm, "btnNewOrder");
+                ClickRow(frm, "gridView1", Array.IndexOf(Orders(frm), order.MaHD));
+                Assert.Equal(new object[] { "Khách A", true, 2 }, new object[] { Text(frm, "txtTenKhach"), F<SimpleButton>(frm, "btnXoaOrder").Enabled, F<GridView>(frm, "gridView2").RowCount });
+                ClickRow(frm, "gridView2", 1);
                 Assert.Equal(new object[] { "DV1", "150000", "Phòng 1", true, "135000" },
                     new object[] { F<LookUpEdit>(frm, "lueDichVu").EditValue, Text(frm, "txtGia"), F<SearchLookUpEdit>(frm, "sluPhong").Text, F<RadioButton>(frm, "checkChietkhau").Checked, Text(frm, "txtDaChietKhau") });
+                var chietkhau = F<ComboBoxEdit>(frm, "cbbChietkhau");
+                chietkhau.SelectedItem = "15";
+                Db.Raise(chietkhau, "OnSelectionChangeCommitted", EventArgs.Empty);
+                ClickRow(frm, "gridView2", 0);
+                Assert.Equal(new object[] { null, true }, new object[] { chietkhau.EditValue, F<RadioButton>(frm, "checkGia").Checked });
+                foreach (CheckedListBoxItem item in F<CheckedComboBoxEdit>(frm, "ccbTrangthai").Properties.Items)
+                    item.CheckState = CheckState.Unchecked;
+                Press(frm, "btnTimkiem");
+                ClickRow(frm, "gridView1", Array.IndexOf(Orders(frm), checkedOut));
+                Assert.False(F<SimpleButton>(frm, "btnChuyenTN").Enabled);
             }
         }
 

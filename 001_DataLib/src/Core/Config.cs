@@ -80,7 +80,7 @@ namespace DataLib.Core
             {
                 string result = System.Configuration.ConfigurationManager.AppSettings["ConnectString"];
                 if (!string.IsNullOrEmpty(result)) return result;
-                return "Data Source=db.sauna.example;Initial Catalog=sauna;User ID=sa;Password=<password>";
+                return "Data Source=db.sauna.example;Initial Catalog=sauna;Integrated Security=True";
             }
         }
 

@@ -94,7 +94,7 @@ namespace SaunaManagement.Object {
             {
                 // Codes come from Max(ID) + 1 at the time of saving, e.g. a highest ID of 41 gives
                 // "HD42", so the code predicts the next ID rather than reading this row's own ID.
-                int a = int.Parse(Session.Evaluate<Order1>(CriteriaOperator.Parse("Max(ID)"), null).ToString()) + 1;
+                int a = Convert.ToInt32(Session.Evaluate<Order1>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
                 this.MaHD = "HD" + a.ToString();
                 // The time comes from GetDateTimeNow(Session), not from the local clock used by
                 // Customer and VeThang.
@@ -213,10 +213,9 @@ namespace SaunaManagement.Object {
                 SoLanDung = 0;
                 // When SoLuong is zero or negative, TongTien keeps whatever the caller set.
                 if (SoLuong > 0) TongTien = SoLuong * Gia;
-                // The code is the customer's MaKH plus the purchase time down to the minute; "H"
-                // and "m" are not zero-padded, so two passes bought by the same customer in the
-                // same minute get the same MaCode.
-                MaCode = KhachHangID.MaKH+DateTime.Now.ToString("yyyyMMddHm");
+                // The code is the customer's MaKH plus the purchase time down to the minute, so
+                // two passes bought by the same customer in the same minute get the same MaCode.
+                MaCode = KhachHangID.MaKH+DateTime.Now.ToString("yyyyMMddHHmm");
                 IsThanhToan = false;
                 IsEnable = true;
                 // Integer division gives one bonus use for every full ten bought, e.g. SoLuong 25
@@ -394,9 +393,10 @@ namespace SaunaManagement.Object {
         {
             // MaKH is built from the row's own ID, which is only known after the insert, so it is
             // set here and not in OnSaving; ID 57 with six digits gives "BN-000057".
+            if (MaKH == "BN-" + HKConvert.getIntToStringZeroHead(this.ID, 6)) return;
             MaKH = "BN-" + HKConvert.getIntToStringZeroHead(this.ID, 6);
-            // Saving again from OnSaved writes MaKH back and runs OnSaving and OnSaved again, so
-            // every save of a Customer ends in a second save and a fresh MaKH.
+            // Saving again from OnSaved writes MaKH back and runs OnSaving and OnSaved again, where
+            // MaKH already holds the code and the check above ends it after this one extra save.
             base.Save();
         }
         #region IDXDataErrorInfo Members
@@ -442,7 +442,7 @@ namespace SaunaManagement.Object {
             {
                 // Code is "DV" plus Max(ID) + 1; it is set only once, so later saves keep the
                 // first code.
-                int a = int.Parse(Session.Evaluate<DichVu>(CriteriaOperator.Parse("Max(ID)"), null).ToString()) + 1;
+                int a = Convert.ToInt32(Session.Evaluate<DichVu>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
                 this.MaDV = "DV" + a.ToString();
             }
         }
@@ -542,7 +542,7 @@ namespace SaunaManagement.Object {
             if (IsNewObject)
             {
                 // New staff get "NV" plus Max(ID) + 1, e.g. "NV13".
-                int a = int.Parse(Session.Evaluate<NhanVien>(CriteriaOperator.Parse("Max(ID)"), null).ToString()) + 1;
+                int a = Convert.ToInt32(Session.Evaluate<NhanVien>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
                 this.MaNV = "NV" + a.ToString();
             }
             // Rebuilt on every save from family part then given name, e.g. "Nguyễn Văn" and "An"
@@ -590,7 +590,7 @@ namespace SaunaManagement.Object {
             if (IsNewObject) {
                 // Same Max(ID) + 1 rule as Order1, e.g. highest ID 41 gives "HD42"; Orders and
                 // Order1 each count from their own table, so both can hand out the same "HD" code.
-                int a = int.Parse(Session.Evaluate<Orders>(CriteriaOperator.Parse("Max(ID)"), null).ToString()) + 1;
+                int a = Convert.ToInt32(Session.Evaluate<Orders>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
                 this.MaHD = "HD" + a.ToString();
                 NgayGioTao = GetDateTimeNow(Session);
             }
@@ -700,7 +700,7 @@ namespace SaunaManagement.Object {
             {
                 // Runs after the name checks, so a refused room never reads Max(ID); the code
                 // looks like "P" plus the next number, e.g. "P8".
-                int a = int.Parse(Session.Evaluate<Phong>(CriteriaOperator.Parse("Max(ID)"), null).ToString()) + 1;
+                int a = Convert.ToInt32(Session.Evaluate<Phong>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
                 this.MaPhong = "P" + a.ToString();
             }
             base.OnSaving();

@@ -274,7 +274,7 @@ namespace SaunaManagement.View
             txtTrangThai.Text = string.Empty;
             txtSoluong.Text = string.Empty;
             txtTongTien.Text = string.Empty;
-            txtVeThang.Text = string.Empty;
+            txtslVeThang.Text = string.Empty;
             txtslVIP.Text = string.Empty;
             txtTongTienduocgiam.Text = string.Empty;
             txtPhaithu.Text = string.Empty;
@@ -359,7 +359,7 @@ namespace SaunaManagement.View
         {
             // The row-click handler is detached while a new draft is being set up, so clicking the
             // order grid cannot replace objOrder with another invoice before this draft is
-            // confirmed. btnUpdateOrder_Click attaches it again.
+            // confirmed. btnUpdateOrder_Click attaches it again, and so does answering No here.
             gridView1.RowClick -= new RowClickEventHandler(gridOrder_RowClick);
             if (EasyDialog.ShowYesNoDialog("Bạn muốn tạo mới hóa đơn?") == DialogResult.Yes)
             {
@@ -382,6 +382,8 @@ namespace SaunaManagement.View
                 btnDetailNew_Click(null, null);
                 rowSelect = 0;
             }
+            else
+                gridView1.RowClick += new RowClickEventHandler(gridOrder_RowClick);
         }
         private void btnOrder_DisableAll()
         {
@@ -389,6 +391,7 @@ namespace SaunaManagement.View
             btnXoaOrder.Enabled = false;
             btnNhanPhong.Enabled = false;
             btnTraPhong.Enabled = false;
+            btnChuyenTN.Enabled = false;
         }
 
         private void btnOrderDetail_DisableAll()
@@ -401,7 +404,9 @@ namespace SaunaManagement.View
         private void btnUpdateOrder_Click(object sender, EventArgs e)
         {
             // Re-attaches the row-click handler that btnNewOrder_Click detached. This runs on
-            // every click, even when the customer check below fails.
+            // every click, even when the customer check below fails, and removing it first keeps
+            // it attached once.
+            gridView1.RowClick -= new RowClickEventHandler(gridOrder_RowClick);
             gridView1.RowClick += new RowClickEventHandler(gridOrder_RowClick);
             if (string.IsNullOrEmpty(txtTenKhach.Text) || txtMaKH.EditValue == null || txtMaKH.EditValue == (object)string.Empty)
             {
@@ -474,6 +479,11 @@ namespace SaunaManagement.View
                         objOrderDetail = null;
                         BingdingGridOrderDetail(MaCN, "");
                         btnOrderDetail_DisableAll();
+                        // With no invoice left, only "New" and the order rows stay usable.
+                        btnOrder_DisableAll();
+                        btnNewOrder.Enabled = true;
+                        gridView1.RowClick -= new RowClickEventHandler(gridOrder_RowClick);
+                        gridView1.RowClick += new RowClickEventHandler(gridOrder_RowClick);
                         BingdingDropPhong(MaCN);
                         BingdingDropNhanvien(MaCN);
                     }
@@ -578,6 +588,10 @@ namespace SaunaManagement.View
             {
                 EasyDialog.ShowErrorDialog("Chưa nhập phòng!");
             }
+            else if (checkChietkhau.Checked && string.IsNullOrEmpty(Convert.ToString(cbbChietkhau.EditValue)))
+            {
+                EasyDialog.ShowErrorDialog("Chưa nhập chiết khấu!");
+            }
             else
             {
                 if (!string.IsNullOrEmpty(txtGia.Text))
@@ -621,7 +635,7 @@ namespace SaunaManagement.View
                 if (checkVIP.Checked)
                 {
                     objOrderDetail.IsVIP = true;
-                    objOrderDetail.VeThang = txtVeThang.Text;
+                    objOrderDetail.VeThang = txtVeVip.Text;
                     objOrderDetail.chietkhau = 100;
                 }
                 else
@@ -873,13 +887,15 @@ namespace SaunaManagement.View
             // lookup before being selected.
             xpcKhach.Reload();
             txtMaKH.EditValue = frm.maKH_new;
+            frm.Dispose();
         }
 
         private void textChietkhau_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This uses the same formula as the form fill, e.g. 200000 at 10 gives 180000. It runs
-            // only when a price has been entered. The combo offers only 5 to 30.
-            if (!string.IsNullOrEmpty(txtGia.Text))
+            // only when a price has been entered and a percentage is chosen. The combo offers only
+            // 5 to 30.
+            if (!string.IsNullOrEmpty(txtGia.Text) && cbbChietkhau.EditValue != null)
                 txtDaChietKhau.Text = (((int.Parse(txtGia.Text)) * (100 - int.Parse(cbbChietkhau.EditValue.ToString()))) / 100).ToString() ?? "";
         }
 
@@ -891,7 +907,11 @@ namespace SaunaManagement.View
                 // form is cleared so a new invoice can be started.
                 objOrder.TrangThai = 1;
                 btnChuyenTN.Enabled = false;
-                OrderDataAdapter.UpdateOrder(objOrder);
+                if (!OrderDataAdapter.UpdateOrder(objOrder))
+                {
+                    lbThongbao.Text = "Có lỗi trong quá trình cập nhật: " + objOrder.MaHD;
+                    return;
+                }
                 BingdingGridOrder(MaCN);
                 ClearFormOder();
                 ClearFormOderDetail();
@@ -1029,6 +1049,7 @@ namespace SaunaManagement.View
             if (lueDichVu.GetColumnValue("MaDV") == null) return;
             FrmAddMore frm = new FrmAddMore(objOrderDetail,lueDichVu.GetColumnValue("TenDV").ToString ());
             frm.ShowDialog();
+            frm.Dispose();
             BingdingGridOrderDetail(MaCN, txtMaHD.Text);
             BingdingGridOrder(MaCN);
             objOrder = OrderDataAdapter.GetOrderInfo(objOrderDetail.MaHD);

@@ -325,11 +325,15 @@ namespace DataLib.Core.Helper
             T info = default(T);
             if (r != null)
             {
-                if (r.Read())
+                try
                 {
-                    info = builder.Build(r);
+                    if (r.Read())
+                    {
+                        info = builder.Build(r);
+                    }
                 }
-                r.Close(); r.Dispose(); return info;
+                finally { r.Close(); r.Dispose(); }
+                return info;
             }
             else return default(T);
         }
@@ -345,12 +349,16 @@ namespace DataLib.Core.Helper
                 List<T> list = new List<T>();
                 // One builder is made from the reader's columns and reused for every row.
                 DynamicBuilder<T> builder = DynamicBuilder<T>.CreateBuilder(r);
-                while (r.Read())
+                try
                 {
-                    T obj = builder.Build(r);
-                    list.Add(obj);
+                    while (r.Read())
+                    {
+                        T obj = builder.Build(r);
+                        list.Add(obj);
+                    }
                 }
-                r.Close(); r.Dispose(); return list;
+                finally { r.Close(); r.Dispose(); }
+                return list;
             }
             else return null;
         }

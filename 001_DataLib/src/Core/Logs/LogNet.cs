@@ -7,6 +7,7 @@ namespace DataLib.Core.Logs
 {
     public static class LogNet
     {
+        private static readonly object WriteLock = new object();
         /// <summary>
         /// This always returns false, so WriteLogs always goes on to write.
         /// </summary>
@@ -20,6 +21,8 @@ namespace DataLib.Core.Logs
         /// </summary>
         public static bool WriteFileAuto(string pathFolder, string pathFile, string content)
         {
+            // One write at a time, so two entries logged at once do not both open the file.
+            lock (WriteLock)
             try
             {
                 if (!Directory.Exists(pathFolder))
