@@ -226,12 +226,12 @@ namespace DataLib
                 new SqlParameter("@MaDV", MaDV)
             };
 
-            var dt = DataHelper.ExecuteReader(Config.ConnectString, "GetDichVuInfo", pr);
-            if (dt != null)
+            var dr = DataHelper.ExecuteReader(Config.ConnectString, "GetDichVuInfo", pr);
+            if (dr != null)
             {
-                objInfo = DataHelper.GetInfo<DichVuInfo>(dt);
-                dt.Close();
-                dt.Dispose();
+                objInfo = DataHelper.GetInfo<DichVuInfo>(dr);
+                dr.Close();
+                dr.Dispose();
             }
 
             return objInfo;
@@ -250,12 +250,12 @@ namespace DataLib
                 new SqlParameter("@MaChiNhanh", MaChiNhanh)
             };
 
-            var dt = DataHelper.ExecuteReader(Config.ConnectString, "GetListDichVu", pr);
-            if (dt != null)
+            var dr = DataHelper.ExecuteReader(Config.ConnectString, "GetListDichVu", pr);
+            if (dr != null)
             {
-                lstList = DataHelper.GetList<DichVuInfo>(dt);
-                dt.Close();
-                dt.Dispose();
+                lstList = DataHelper.GetList<DichVuInfo>(dr);
+                dr.Close();
+                dr.Dispose();
             }
             
             return lstList;

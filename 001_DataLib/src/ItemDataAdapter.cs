@@ -31,18 +31,16 @@ namespace DataLib
         /// </summary>
         public static ItemPhongUser GetDulieuTest(ItemPhongUser objPhong)
         {
-            ItemPhongUser itemPhong = objPhong;
-
             // The local clock is taken once, so all four derived values share one instant.
             // Example: dTimeIn 10:00, now 10:30, dTimeOut 11:00 gives TimeUser 30, sTimeUser 1800,
             // TimeLeft 30, sTimeLeft 1800. Once dTimeOut has passed, the left values are negative.
-            itemPhong.dTimeNow = DateTime.Now;
-            itemPhong.TimeUser = (itemPhong.dTimeNow - itemPhong.dTimeIn).TotalMinutes;
-            itemPhong.sTimeUser = (itemPhong.dTimeNow - itemPhong.dTimeIn).TotalSeconds;
-            itemPhong.TimeLeft = (itemPhong.dTimeOut - itemPhong.dTimeNow).TotalMinutes;
-            itemPhong.sTimeLeft = (itemPhong.dTimeOut - itemPhong.dTimeNow).TotalSeconds;
+            objPhong.dTimeNow = DateTime.Now;
+            objPhong.TimeUser = (objPhong.dTimeNow - objPhong.dTimeIn).TotalMinutes;
+            objPhong.sTimeUser = (objPhong.dTimeNow - objPhong.dTimeIn).TotalSeconds;
+            objPhong.TimeLeft = (objPhong.dTimeOut - objPhong.dTimeNow).TotalMinutes;
+            objPhong.sTimeLeft = (objPhong.dTimeOut - objPhong.dTimeNow).TotalSeconds;
             
-            return itemPhong;
+            return objPhong;
         }
 
         /// <summary>
@@ -58,10 +56,10 @@ namespace DataLib
                 new SqlParameter("@MaPhong", MaPhong)
             };
 
-            var dt = DataHelper.ExecuteReader(Config.ConnectString, "GetPhongUserInfo", pr);
-            if (dt != null)
+            var dr = DataHelper.ExecuteReader(Config.ConnectString, "GetPhongUserInfo", pr);
+            if (dr != null)
             {
-                itemPhong = DataHelper.GetInfo<ItemPhongUser>(dt) ?? itemPhong;
+                itemPhong = DataHelper.GetInfo<ItemPhongUser>(dr) ?? itemPhong;
                 // Derived times are set only when TrangThai is below 3. Otherwise they stay as
                 // GetInfo produced them.
                 if (itemPhong.TrangThai < 3)
@@ -72,8 +70,8 @@ namespace DataLib
                     itemPhong.sTimeLeft = (itemPhong.dTimeOut - itemPhong.dTimeNow).TotalSeconds;
                 }
 
-                dt.Close();
-                dt.Dispose();
+                dr.Close();
+                dr.Dispose();
             }
 
             return itemPhong;
@@ -91,12 +89,12 @@ namespace DataLib
                 new SqlParameter("@MaChiNhanh", MaChiNhanh)
             };
 
-            var dt = DataHelper.ExecuteReader(Config.ConnectString, "GetListPhongUser", pr);
-            if (dt != null)
+            var dr = DataHelper.ExecuteReader(Config.ConnectString, "GetListPhongUser", pr);
+            if (dr != null)
             {
-                lstList = DataHelper.GetList<ItemPhongUser>(dt);
-                dt.Close();
-                dt.Dispose();
+                lstList = DataHelper.GetList<ItemPhongUser>(dr);
+                dr.Close();
+                dr.Dispose();
             }
 
             int sotime = 0;

@@ -20,33 +20,33 @@ namespace DataLib
         /// </summary>
         public static OrderInfo GetOrderInfo(String MaHD)
         {
-            OrderInfo objOrderDetailInfo = new OrderInfo();
+            OrderInfo objOrderInfo = new OrderInfo();
             SqlParameter[] arrPa = new SqlParameter[] { new SqlParameter("@MaHD", MaHD) };
             IDataReader dr = DataHelper.ExecuteReader(Config.ConnectString, "GetOrderInfo", arrPa);
             if (dr != null)
             {
-                objOrderDetailInfo = DataHelper.GetInfo<OrderInfo>(dr);
+                objOrderInfo = DataHelper.GetInfo<OrderInfo>(dr);
                 dr.Close();
                 dr.Dispose();
             }
-            GetTrangThaiOrder(objOrderDetailInfo);
-            return objOrderDetailInfo;
+            GetTrangThaiOrder(objOrderInfo);
+            return objOrderInfo;
         }
 
         public static OrderInfo InserDraftOrder()
         {
-            OrderInfo objOrderDetailInfo = new OrderInfo();
+            OrderInfo objOrderInfo = new OrderInfo();
             // The status goes as the string "0", which is the draft state in the label map.
             SqlParameter[] arrPa = new SqlParameter[] { new SqlParameter("@TrangThai", "0")};
             IDataReader dr = DataHelper.ExecuteReader(Config.ConnectString, "InserDraftOrder", arrPa);
             if (dr != null)
             {
-                objOrderDetailInfo = DataHelper.GetInfo<OrderInfo>(dr);
+                objOrderInfo = DataHelper.GetInfo<OrderInfo>(dr);
                 dr.Close();
                 dr.Dispose();
             }
-            GetTrangThaiOrder(objOrderDetailInfo);
-            return objOrderDetailInfo;
+            GetTrangThaiOrder(objOrderInfo);
+            return objOrderInfo;
         }        
         /// <summary>
         /// Any exception while opening or executing yields false and is discarded. True only means
@@ -62,9 +62,7 @@ namespace DataLib
             // DateTime.MinValue means unset and goes as NULL, since the SQL Server datetime type
             // cannot hold it. NgayGioTao, ThoiGianVao, ThoiGianRa and NgayThanhToan below follow the
             // same rule.
-            SqlParameter sqlpaTime =
-                    new SqlParameter("@LastUpdated", objOrder.LastUpdated == DateTime.MinValue ? System.DBNull.Value : (object)objOrder.LastUpdated);
-            cmdSql.Parameters.Add(sqlpaTime);
+            cmdSql.Parameters.Add(new SqlParameter("@LastUpdated", objOrder.LastUpdated == DateTime.MinValue ? System.DBNull.Value : (object)objOrder.LastUpdated));
             cmdSql.Parameters.Add(new SqlParameter("@UpdatedBy", objOrder.UpdatedBy));
             cmdSql.Parameters.Add(new SqlParameter("@IsDelete", objOrder.IsDelete));
             cmdSql.Parameters.Add(new SqlParameter("@MaHD", objOrder.MaHD));
@@ -179,9 +177,7 @@ namespace DataLib
             SqlCommand cmdSql = new SqlCommand(procedure, sqlConn);
             cmdSql.CommandType = CommandType.StoredProcedure;
             cmdSql.Parameters.Add(new SqlParameter("@ID", objOrder.ID));
-            SqlParameter sqlpaTime =
-                    new SqlParameter("@LastUpdated", objOrder.LastUpdated == DateTime.MinValue ? System.DBNull.Value : (object)objOrder.LastUpdated);
-            cmdSql.Parameters.Add(sqlpaTime);
+            cmdSql.Parameters.Add(new SqlParameter("@LastUpdated", objOrder.LastUpdated == DateTime.MinValue ? System.DBNull.Value : (object)objOrder.LastUpdated));
             cmdSql.Parameters.Add(new SqlParameter("@UpdatedBy", objOrder.UpdatedBy));
             cmdSql.Parameters.Add(new SqlParameter("@IsDelete", objOrder.IsDelete));
             cmdSql.Parameters.Add(new SqlParameter("@MaHD", objOrder.MaHD));

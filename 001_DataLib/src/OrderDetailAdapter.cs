@@ -105,9 +105,7 @@ namespace DataLib
             cmdSql.Parameters.Add(new SqlParameter("@ID", objOrderDetail.ID));
             // DateTime.MinValue means unset and goes as NULL, since the SQL Server datetime type
             // cannot hold it. The other date fields below follow the same rule.
-            SqlParameter sqlpaTime = 
-                    new SqlParameter("@LastUpdated", objOrderDetail.LastUpdated == DateTime.MinValue ? System.DBNull.Value : (object)objOrderDetail.LastUpdated );
-            cmdSql.Parameters.Add(sqlpaTime);
+            cmdSql.Parameters.Add(new SqlParameter("@LastUpdated", objOrderDetail.LastUpdated == DateTime.MinValue ? System.DBNull.Value : (object)objOrderDetail.LastUpdated));
             // Null or empty strings go as NULL, so an empty string cannot be stored through this
             // call.
             cmdSql.Parameters.Add(new SqlParameter("@UpdatedBy", !String.IsNullOrEmpty(objOrderDetail.UpdatedBy) ? (object)objOrderDetail.UpdatedBy : System.DBNull.Value));

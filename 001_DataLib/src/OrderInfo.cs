@@ -18,22 +18,22 @@ namespace DataLib
         #endregion
         #region PrivateMembers
         private Int32 _id;
-        private string _ma;
+        private string _maYC;
         private string _mahd;
         private string _makh;
         private string _tenkh;
-        private string _ngaytao;
+        private string _userTao;
         private DateTime _lastUpdated;
         private int _isDelete;
         private String _updatedBy;
-        private string _ngaygio;
+        private string _maCN;
         private int _trangthai;
         private DateTime _ngayGioTao;
         private int _soluongdv;
         private string _sTrangthai;
-        private int _sluongPhong;
-        private int _songuoi;
-        private string _nhanvien;
+        private int _soLuong;
+        private int _tongTien;
+        private string _listPhong;
         private string _ghichu;
         private string _createBy;
         private int _slVeThang;
@@ -53,8 +53,8 @@ namespace DataLib
         }
         public string MaYC
         {
-            get { return _ma; }
-            set { _ma = value; }
+            get { return _maYC; }
+            set { _maYC = value; }
         }
         public string MaHD
         {
@@ -74,8 +74,8 @@ namespace DataLib
 
         public string UserTao
         {
-            get { return _ngaytao; }
-            set { _ngaytao = value; }
+            get { return _userTao; }
+            set { _userTao = value; }
         }
 
         public DateTime LastUpdated
@@ -91,8 +91,8 @@ namespace DataLib
         }
         public string MaCN
         {
-            get { return _ngaygio; }
-            set { _ngaygio = value; }
+            get { return _maCN; }
+            set { _maCN = value; }
         }
         public Int32 TrangThai
         {
@@ -145,21 +145,21 @@ namespace DataLib
         }
         public Int32 SoLuong
         {
-            get { return _sluongPhong; }
-            set { _sluongPhong = value; }
+            get { return _soLuong; }
+            set { _soLuong = value; }
         }
         public Int32 TongTien
         {
-            get { return _songuoi; }
-            set { _songuoi = value; }
+            get { return _tongTien; }
+            set { _tongTien = value; }
         }
         public DateTime OrderTime { get; set; }
         public DateTime ThoiGianVao { get; set; }
         public DateTime ThoiGianRa { get; set; }
         public string listPhong
         {
-            get { return this._nhanvien; }
-            set { this._nhanvien = value; }
+            get { return this._listPhong; }
+            set { this._listPhong = value; }
         }
         public string CreateBy
         {
