@@ -94,8 +94,8 @@ namespace SaunaManagement.Object {
             {
                 // Codes come from Max(ID) + 1 at the time of saving, e.g. a highest ID of 41 gives
                 // "HD42", so the code predicts the next ID rather than reading this row's own ID.
-                int a = Convert.ToInt32(Session.Evaluate<Order1>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
-                this.MaHD = "HD" + a.ToString();
+                int nextID = Convert.ToInt32(Session.Evaluate<Order1>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
+                this.MaHD = "HD" + nextID.ToString();
                 // The time comes from GetDateTimeNow(Session), not from the local clock used by
                 // Customer and VeThang.
                 NgayGioTao = GetDateTimeNow(Session);
@@ -442,8 +442,8 @@ namespace SaunaManagement.Object {
             {
                 // Code is "DV" plus Max(ID) + 1; it is set only once, so later saves keep the
                 // first code.
-                int a = Convert.ToInt32(Session.Evaluate<DichVu>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
-                this.MaDV = "DV" + a.ToString();
+                int nextID = Convert.ToInt32(Session.Evaluate<DichVu>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
+                this.MaDV = "DV" + nextID.ToString();
             }
         }
         #region IDXDataErrorInfo Members
@@ -542,8 +542,8 @@ namespace SaunaManagement.Object {
             if (IsNewObject)
             {
                 // New staff get "NV" plus Max(ID) + 1, e.g. "NV13".
-                int a = Convert.ToInt32(Session.Evaluate<NhanVien>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
-                this.MaNV = "NV" + a.ToString();
+                int nextID = Convert.ToInt32(Session.Evaluate<NhanVien>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
+                this.MaNV = "NV" + nextID.ToString();
             }
             // Rebuilt on every save from family part then given name, e.g. "Nguyễn Văn" and "An"
             // give "Nguyễn Văn An"; a null part leaves just a space on that side.
@@ -590,8 +590,8 @@ namespace SaunaManagement.Object {
             if (IsNewObject) {
                 // Same Max(ID) + 1 rule as Order1, e.g. highest ID 41 gives "HD42"; Orders and
                 // Order1 each count from their own table, so both can hand out the same "HD" code.
-                int a = Convert.ToInt32(Session.Evaluate<Orders>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
-                this.MaHD = "HD" + a.ToString();
+                int nextID = Convert.ToInt32(Session.Evaluate<Orders>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
+                this.MaHD = "HD" + nextID.ToString();
                 NgayGioTao = GetDateTimeNow(Session);
             }
             base.OnSaving();
@@ -700,8 +700,8 @@ namespace SaunaManagement.Object {
             {
                 // Runs after the name checks, so a refused room never reads Max(ID); the code
                 // looks like "P" plus the next number, e.g. "P8".
-                int a = Convert.ToInt32(Session.Evaluate<Phong>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
-                this.MaPhong = "P" + a.ToString();
+                int nextID = Convert.ToInt32(Session.Evaluate<Phong>(CriteriaOperator.Parse("Max(ID)"), null)) + 1;
+                this.MaPhong = "P" + nextID.ToString();
             }
             base.OnSaving();
         }

@@ -213,7 +213,7 @@ namespace SaunaManagement.View
                 txtSoluong.Text = objOrder.soluongdv.ToString();
                 txtTongTien.Text = objOrder.TongTien.ToString();
                 timeThoiGianVao.Time = objOrder.ThoiGianVao;
-                txtslVeThang.Text = objOrder.slVeThang.ToString(); ;
+                txtslVeThang.Text = objOrder.slVeThang.ToString();
                 txtslVIP.Text = objOrder.slVIP.ToString();
                 txtTongTienduocgiam.Text = objOrder.TongTienduocgiam.ToString();
                 txtPhaithu.Text = objOrder.TienThanhToan.ToString();
@@ -471,9 +471,9 @@ namespace SaunaManagement.View
                         // when the code was stored on this invoice.
                         if (!string.IsNullOrEmpty(objOrder.CodeVeThang))
                         {
-                            SaunaManagement.Object.VeThang schlTh = EasyObject.FindObject<SaunaManagement.Object.VeThang>("MaCode", objOrder.CodeVeThang);
-                            schlTh.SoLanDung--;
-                            schlTh.Save();
+                            SaunaManagement.Object.VeThang veThang = EasyObject.FindObject<SaunaManagement.Object.VeThang>("MaCode", objOrder.CodeVeThang);
+                            veThang.SoLanDung--;
+                            veThang.Save();
                         }
                         objOrder = null;
                         objOrderDetail = null;
@@ -783,7 +783,7 @@ namespace SaunaManagement.View
             view.SetRowCellValue(e.RowHandle, view.Columns["colSTT"], view.RowCount);
         }
 
-        private void tbnTraphong_Click(object sender, EventArgs e)
+        private void btnTraPhong_Click(object sender, EventArgs e)
         {
 
             // Staff confirm first. The status is checked only after they agree.
@@ -890,13 +890,13 @@ namespace SaunaManagement.View
             frm.Dispose();
         }
 
-        private void textChietkhau_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbbChietkhau_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This uses the same formula as the form fill, e.g. 200000 at 10 gives 180000. It runs
             // only when a price has been entered and a percentage is chosen. The combo offers only
             // 5 to 30.
             if (!string.IsNullOrEmpty(txtGia.Text) && cbbChietkhau.EditValue != null)
-                txtDaChietKhau.Text = (((int.Parse(txtGia.Text)) * (100 - int.Parse(cbbChietkhau.EditValue.ToString()))) / 100).ToString() ?? "";
+                txtDaChietKhau.Text = (((int.Parse(txtGia.Text)) * (100 - int.Parse(cbbChietkhau.EditValue.ToString()))) / 100).ToString();
         }
 
         private void btnChuyenTN_Click(object sender, EventArgs e)
@@ -932,14 +932,14 @@ namespace SaunaManagement.View
                 int lanKM = 0;
                 if (lstThangCode.Count() > 0)
                 {
-                    foreach (VeThang schlTh in lstThangCode)
+                    foreach (VeThang ve in lstThangCode)
                     {
-                        lanKM = schlTh.LanKhuyenMai;
+                        lanKM = ve.LanKhuyenMai;
                         // The paid uses left are SoLuong - SoLanDung, e.g. 10 - 7 = 3. With
                         // LanKhuyenMai at 1, the dialog shows 4. If several records match the
                         // code, the values of the last one are used.
-                        lanDung = schlTh.SoLuong - schlTh.SoLanDung;
-                        lueDichVu.EditValue = schlTh.DichVuID.MaDV;
+                        lanDung = ve.SoLuong - ve.SoLanDung;
+                        lueDichVu.EditValue = ve.DichVuID.MaDV;
                        
 
                     }
@@ -960,11 +960,11 @@ namespace SaunaManagement.View
                             // This puts 100 into the discount box, a value outside the listed 5 to
                             // 30 choices.
                             cbbChietkhau.EditValue = 100;
-                            SaunaManagement.Object.VeThang schlT = EasyObject.FindObject<SaunaManagement.Object.VeThang>("MaCode", txtVeThang.Text);
+                            SaunaManagement.Object.VeThang veThang = EasyObject.FindObject<SaunaManagement.Object.VeThang>("MaCode", txtVeThang.Text);
                             // The use is counted as soon as staff confirm here, before the service
                             // line itself is saved.
-                            schlT.SoLanDung += 1;
-                            schlT.Save();
+                            veThang.SoLanDung += 1;
+                            veThang.Save();
                         }
                     }
                     else
@@ -981,23 +981,23 @@ namespace SaunaManagement.View
         {
             if (e.KeyCode == Keys.Return)
             {
-                XPQuery<VeVip> ticketsMonth = new DevExpress.Xpo.XPQuery<SaunaManagement.Object.VeVip>(DevExpress.Xpo.Session.DefaultSession);
-                IQueryable<VeVip> lstCode = from v in ticketsMonth
+                XPQuery<VeVip> ticketsVip = new DevExpress.Xpo.XPQuery<SaunaManagement.Object.VeVip>(DevExpress.Xpo.Session.DefaultSession);
+                IQueryable<VeVip> lstCode = from v in ticketsVip
                                                    where v.MaCode == txtVeVip.Text && v.IsDelete == false && v.IsStop == false
                                                    select v;
                 if (lstCode.Count() > 0)
                 {
-                    foreach (VeVip schlTh in lstCode)
+                    foreach (VeVip ve in lstCode)
                     {
-                        if (EasyDialog.ShowYesNoDialog("Mã code có thể sử dụng. Đã " + schlTh.SoLanDung + " lần sử dụng! Bấm 'Đồng ý' để sử dụng") == DialogResult.Yes)
+                        if (EasyDialog.ShowYesNoDialog("Mã code có thể sử dụng. Đã " + ve.SoLanDung + " lần sử dụng! Bấm 'Đồng ý' để sử dụng") == DialogResult.Yes)
                         {
                             txtVeVip.Enabled = false;
                             cbbChietkhau.EditValue = 100;
-                            VeVip schlT = EasyObject.FindObject<VeVip>("MaCode", txtVeVip.Text);
+                            VeVip veVip = EasyObject.FindObject<VeVip>("MaCode", txtVeVip.Text);
                             // The count goes up at confirmation time. Each matching record raises
                             // its own dialog.
-                            schlT.SoLanDung += 1;
-                            schlT.Save();
+                            veVip.SoLanDung += 1;
+                            veVip.Save();
                         }
                     }
                 }
@@ -1775,7 +1775,7 @@ namespace SaunaManagement.View
             this.btnTraPhong.Size = new System.Drawing.Size(87, 30);
             this.btnTraPhong.TabIndex = 50;
             this.btnTraPhong.Text = "Trả phòng";
-            this.btnTraPhong.Click += new System.EventHandler(this.tbnTraphong_Click);
+            this.btnTraPhong.Click += new System.EventHandler(this.btnTraPhong_Click);
             // 
             // btnXoaOrder
             // 
@@ -1935,7 +1935,7 @@ namespace SaunaManagement.View
             "30"});
             this.cbbChietkhau.Size = new System.Drawing.Size(42, 20);
             this.cbbChietkhau.TabIndex = 112;
-            this.cbbChietkhau.SelectedIndexChanged += new System.EventHandler(this.textChietkhau_SelectedIndexChanged);
+            this.cbbChietkhau.SelectedIndexChanged += new System.EventHandler(this.cbbChietkhau_SelectedIndexChanged);
             // 
             // checkGia
             // 

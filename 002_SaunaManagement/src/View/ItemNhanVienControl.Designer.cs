@@ -193,7 +193,7 @@ namespace SaunaManagement.View
             this.Name = "ItemNhanVienControl";
             this.Padding = new System.Windows.Forms.Padding(1);
             this.Size = new System.Drawing.Size(176, 159);
-            this.Load += new System.EventHandler(this.ItemControl_Load);
+            this.Load += new System.EventHandler(this.ItemNhanVienControl_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.ResumeLayout(false);

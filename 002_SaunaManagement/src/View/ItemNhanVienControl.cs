@@ -113,7 +113,7 @@ namespace SaunaManagement.View
         /// The first refresh comes about a second after Load. Until then the labels show the values
         /// set at construction.
         /// </summary>
-        private void ItemControl_Load(object sender, EventArgs e)
+        private void ItemNhanVienControl_Load(object sender, EventArgs e)
         {
             this.timer1.Enabled = true;
         }
