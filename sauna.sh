@@ -47,8 +47,8 @@ case "${1:-test}" in
     mariadb_up
     mysql -e "USE sauna" 2>/dev/null || mysql --default-character-set=utf8mb4 < db/schema.sql
     standin_up
-    dotnet build -nologo -v q 002_SaunaManagement/SaunaManagement.csproj
-    if [ -n "${DISPLAY:-}" ]; then mono 002_SaunaManagement/bin/Debug/net48/SaunaManagement.exe
-    else xvfb-run -a mono 002_SaunaManagement/bin/Debug/net48/SaunaManagement.exe; fi
+    dotnet build -nologo -v q SaunaManagement/SaunaManagement.csproj
+    if [ -n "${DISPLAY:-}" ]; then mono SaunaManagement/bin/Debug/net48/SaunaManagement.exe
+    else xvfb-run -a mono SaunaManagement/bin/Debug/net48/SaunaManagement.exe; fi
     ;;
 esac
